@@ -56,6 +56,10 @@ namespace Microsoft.Office.Interop.Excel {
 		}
 	}
 
+	[ComImport, Guid("000208DA-0000-0000-C000-000000000046"), CompilerGenerated, TypeIdentifier]
+	public interface Workbook : _Workbook {
+	}
+
 	[ComImport, Guid("000208DB-0000-0000-C000-000000000046"), TypeIdentifier]
 	public interface Workbooks : IEnumerable {
 		[DispId(277), LCIDConversion(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
