@@ -2,8 +2,6 @@ using System;
 
 using Microsoft.Win32;
 
-using RegUtils;
-
 using Xunit;
 
 namespace RegUtils.Tests
