@@ -37,7 +37,10 @@ namespace TELRITRO
             if (selected_item == null) return;
             // Reads the cell at the "Detalji" column position of the row picked up on mouse-up;
             // selected_item and selected_index must already be set by fGetInfo, so a double-click
-            // before any mouse-up does nothing.
+            // before any mouse-up does nothing. The row is brought into view first, since
+            // GetCellContent returns null for a row that is not generated.
+            this.gTekst1.ScrollIntoView(this.selected_item);
+            this.gTekst1.UpdateLayout();
             string str = (((this.gTekst1.SelectedCells[this.selected_index].Column.GetCellContent(this.selected_item) as TextBlock)).Text);
             try
             {
@@ -57,6 +60,8 @@ namespace TELRITRO
         {
             this.selected_item = this.gTekst1.SelectedItem;
             if (this.selected_item == null) return;
+            this.gTekst1.ScrollIntoView(this.selected_item);
+            this.gTekst1.UpdateLayout();
             // selected_index is -1 if no column has the header "Detalji".
             this.selected_index = this.gTekst1.Columns.IndexOf(this.gTekst1.Columns.FirstOrDefault((DataGridColumn c) => c.Header.ToString() == "Detalji"));
             // Cells 2 to 5 are read by position in the selected cells, so the column order must
@@ -84,10 +89,10 @@ namespace TELRITRO
         public void FontChange()
         {
             // ContainerFromIndex returns null for a row that is not generated, for example one
-            // scrolled out of view.
-            if (this.current_row_index != -1)
+            // scrolled out of view; such a row is left as it is.
+            if (this.current_row_index != -1 && this.gTekst1.ItemContainerGenerator.ContainerFromIndex(this.current_row_index) is DataGridRow row)
             {
-                ((this.gTekst1.ItemContainerGenerator.ContainerFromIndex(this.current_row_index) as DataGridRow)).FontWeight = FontWeights.Normal;
+                row.FontWeight = FontWeights.Normal;
             }
         }
         private void ObavijestIdtoReg()
