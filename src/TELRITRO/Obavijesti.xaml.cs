@@ -41,7 +41,7 @@ namespace TELRITRO
             // GetCellContent returns null for a row that is not generated.
             this.gTekst1.ScrollIntoView(this.selected_item);
             this.gTekst1.UpdateLayout();
-            string str = (((this.gTekst1.SelectedCells[this.selected_index].Column.GetCellContent(this.selected_item) as TextBlock)).Text);
+            string str = (this.gTekst1.SelectedCells[this.selected_index].Column.GetCellContent(this.selected_item) as TextBlock).Text;
             try
             {
                 this.tbDetalji.Text = str;
@@ -63,7 +63,7 @@ namespace TELRITRO
             this.gTekst1.ScrollIntoView(this.selected_item);
             this.gTekst1.UpdateLayout();
             // selected_index is -1 if no column has the header "Detalji".
-            this.selected_index = this.gTekst1.Columns.IndexOf(this.gTekst1.Columns.FirstOrDefault((DataGridColumn c) => c.Header.ToString() == "Detalji"));
+            this.selected_index = this.gTekst1.Columns.IndexOf(this.gTekst1.Columns.FirstOrDefault(c => c.Header.ToString() == "Detalji"));
             // Cells 2 to 5 are read by position in the selected cells, so the column order must
             // stay id, action, run name, link.
             this.selected_id = (this.gTekst1.SelectedCells[2].Column.GetCellContent(this.selected_item) as TextBlock).Text;
@@ -76,7 +76,7 @@ namespace TELRITRO
         /// <summary>
         /// Passes null event args; gTekst1_Click does not use its arguments.
         /// </summary>
-        private void fShowDetalji(object sender, RoutedEventArgs e) => gTekst1_Click(true, null);
+        private void fShowDetalji(object sender, RoutedEventArgs e) => gTekst1_Click(sender, null);
         private void fObavijesti_Loaded(object sender, RoutedEventArgs e)
         {
             this.gTekst1.SelectedIndex = -1;
